@@ -1,4 +1,4 @@
-// Stands in for the host: its plug-in types, its helpers and its view DLLs, written from the plug-in's calls.
+// Stands in for the host: its plug-in types, helpers and view DLLs.
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.IO;
@@ -27,7 +27,7 @@ namespace Saitek
             IsValidResource = assembly.GetManifestResourceNames().Any(name => name.StartsWith(resourceNamespace + "."));
         }
 
-        public bool IsValidResource { get; private set; }
+        public bool IsValidResource { get; }
     }
 }
 

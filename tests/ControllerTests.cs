@@ -13,8 +13,6 @@ namespace Tests
         private const string BuiltInSkin = "GamersKeyboard._9a81c564_ed3f_41e0_b03e_5af8a9eb1148";
         private readonly ControllerBase controller = new Controller();
 
-        private IProfileDevice Device => (IProfileDevice)controller;
-
         [Fact]
         public void GivesDeviceName()
         {
@@ -33,7 +31,7 @@ namespace Tests
         [Fact]
         public void GivesBitmapViewThenGridView()
         {
-            ReadOnlyCollection<IProfileView> views = Device.Views();
+            ReadOnlyCollection<IProfileView> views = ((IProfileDevice)controller).Views();
             Assert.Equal(2, views.Count);
             ProfileView bitmapView = (ProfileView)views[0];
             Assert.Equal("BmpView.dll", bitmapView.ViewFile);
@@ -48,7 +46,7 @@ namespace Tests
         [InlineData("some-unknown-skin")]
         public void FallsBackToBuiltInSkin(string skinID)
         {
-            Assert.Equal(BuiltInSkin, ((ProfileView)Device.Views(skinID)[0]).ResourceNamespace);
+            Assert.Equal(BuiltInSkin, ((ProfileView)((IProfileDevice)controller).Views(skinID)[0]).ResourceNamespace);
         }
     }
 }
