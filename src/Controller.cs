@@ -26,9 +26,6 @@ namespace GamersKeyboard
 		public ReadOnlyCollection<IProfileView> Views(string skinID)
         {
             List<IProfileView> toReturn = new List<IProfileView>();
-            // The read-only wrapper is made before the list is filled; it wraps the same list, so
-            // views added later still show through it.
-            ReadOnlyCollection<IProfileView> viewsReadOnly = new ReadOnlyCollection<IProfileView>(toReturn);
             string skinNamspace;
             if (skinID == string.Empty || skinID == null)
             {
@@ -61,7 +58,7 @@ namespace GamersKeyboard
 			view = ViewHelpers.GetInitializedView("GridPlusView.dll", null, null, null);
 			if (view != null)
 				toReturn.Add(view);
-			return viewsReadOnly;
+			return new ReadOnlyCollection<IProfileView>(toReturn);
         }
 
         public override string GetName(string skinID)
