@@ -26,30 +26,30 @@ namespace GamersKeyboard
 		public ReadOnlyCollection<IProfileView> Views(string skinID)
         {
             List<IProfileView> toReturn = new List<IProfileView>();
-            string skinNamspace;
+            string skinNamespace;
             if (skinID == string.Empty || skinID == null)
             {
                 skinID = defaultSkinID;
-                skinNamspace = Namespace + ".";
+                skinNamespace = Namespace + ".";
             }
             else
             {
                 // A caller's skin ID gets a leading underscore, as the built-in ID already has.
                 // For example, "ab-cd" becomes "GamersKeyboard._ab_cd".
-                skinNamspace = Namespace + "._";
+                skinNamespace = Namespace + "._";
             }
-            skinNamspace = skinNamspace + skinID.Replace('-', '_');
-            ViewInterface viewInterface = new ViewInterface(Assembly.GetExecutingAssembly(), skinNamspace);
+            skinNamespace = skinNamespace + skinID.Replace('-', '_');
+            ViewInterface viewInterface = new ViewInterface(Assembly.GetExecutingAssembly(), skinNamespace);
             // When no resources exist under that name, use the built-in skin instead.
             if (!viewInterface.IsValidResource)
             {
-                skinNamspace = Namespace + "." + defaultSkinID;
+                skinNamespace = Namespace + "." + defaultSkinID;
             }
 
             toReturn.Clear();
 
 			// A view that fails to load is skipped, so the collection may hold one view or none.
-			IProfileView view = ViewHelpers.GetInitializedView("BmpView.dll", skinNamspace, null, skinNamspace + ".keyboard.ico");
+			IProfileView view = ViewHelpers.GetInitializedView("BmpView.dll", skinNamespace, null, skinNamespace + ".keyboard.ico");
 			if (view != null)
             {
                 view.BackColor = Color.Black;
@@ -68,10 +68,10 @@ namespace GamersKeyboard
         public override Bitmap GetImage1(string skinID)
         {
             Bitmap image = base.GetImage1(skinID);
-            string skinNamspace = Namespace + "." + defaultSkinID;
+            string skinNamespace = Namespace + "." + defaultSkinID;
             // The picture always comes from the built-in skin, whatever skinID is given; without
             // that resource, the base image is kept.
-            Stream imageStream = GeneralHelpers.OpenAssemblyStream(skinNamspace + ".gamers_keyboard_main.png", Assembly.GetExecutingAssembly());
+            Stream imageStream = GeneralHelpers.OpenAssemblyStream(skinNamespace + ".gamers_keyboard_main.png", Assembly.GetExecutingAssembly());
             if (imageStream != null)
             {
                 image = new Bitmap(imageStream);
